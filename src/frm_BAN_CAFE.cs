@@ -546,7 +546,7 @@ namespace GARROLIO
                     if (dt.Rows[i]["idsp"] + "" == sanpham[0]["id"] + "")
                     {
                         found = true;
-                        Decimal _so_luong = dt.Rows[i]["soluong"] + "" == "" ? 1 : Decimal.Increment(Convert.ToDecimal(dt.Rows[i]["soluong"]));
+                        Decimal _so_luong = dt.Rows[i]["soluong"] + "" == "" ? 1 : Convert.ToDecimal(dt.Rows[i]["soluong"]) + 1;
                         Decimal _don_gia = dt.Rows[i]["dongia"] + "" == "" ? 0 : Convert.ToDecimal(dt.Rows[i]["dongia"]);
                         dt.Rows[i]["soluong"] = _so_luong;
                         dt.Rows[i]["dongia"] = _don_gia;
