@@ -125,7 +125,7 @@ namespace GARROLIO
             {
                 // Area id 0, the entry added first in loadKhuVuc, adds no filter, so every table
                 // of every area is listed.
-                String tmpLoc = (galleryControl_khuvuc.Tag + "" != "" && galleryControl_khuvuc.Tag + "" != "-1") ? " and idkhuvuc = " + galleryControl_khuvuc.Tag : "";
+                String tmpLoc = (galleryControl_khuvuc.Tag + "" != "" && galleryControl_khuvuc.Tag + "" != "0") ? " and idkhuvuc = " + galleryControl_khuvuc.Tag : "";
                 String sql = StringTable.StringLookup.GetString(182608) + tmpLoc + " order by idkhuvuc,madk ";
                 DataTable dt = db.getDataTable(sql);
                 galleryControl_Ban.Gallery.Groups.Clear();
@@ -223,7 +223,7 @@ namespace GARROLIO
                 // layout with no rows, which the grid and TinhThue need.
                 Object tmpPhieu = groupControl_Ban.Tag;
                 if (tmpPhieu + "" == "") tmpPhieu = -1;
-                DataTable dtItem = db.getDataTable("select CAFE_X_PHIEUHANGITEM.id,CAFE_X_PHIEUHANGITEM.LocThem,idphieu,idsp,ERP_SANPHAM.tenhang,(case when exists(select top 1 id from CAFE_X_SANPHAM where idbangdulieu=idsp and locthem=CAFE_X_PHIEUHANGITEM.locthem) then 1 else 0 end) as congthuc,soluong,dongia,ptthuevat,thanhtien "
+                DataTable dtItem = db.getDataTable("select CAFE_X_PHIEUHANGITEM.id,CAFE_X_PHIEUHANGITEM.LocThem,idphieu,idsp,ERP_SANPHAM.tenhang,(case when exists(select top 1 id from CAFE_X_SANPHAM where idbangdulieu=idsp and locthem=CAFE_X_PHIEUHANGITEM.locthem) then 1 else 0 end) as congthuc,soluong,dongia,ptthuevat,thanhtien,ptgg,tiengiamgia,tienthuevat,ordinal,thay_doi_gia "
                                                  + "from CAFE_X_PHIEUHANGITEM left join ERP_SANPHAM on idsp=ERP_SANPHAM.id where CAFE_X_PHIEUHANGITEM.isdeleted=0 and idphieu = " + tmpPhieu);
 
                 gridControl_sd.DataSource = dtItem;
@@ -233,8 +233,6 @@ namespace GARROLIO
                 for (int i = 0; i < dtItem.Rows.Count; i++)
                 {
                     vat = dtItem.Rows[i]["ptthuevat"] + "" != "" ? Convert.ToDecimal(dtItem.Rows[i]["ptthuevat"]) : 0;
-                    // The item query above does not select ptgg, so this lookup depends on that
-                    // column being present in the returned table.
                     ck = dtItem.Rows[i]["ptgg"] + "" != "" ? Convert.ToDecimal(dtItem.Rows[i]["ptgg"]) : 0;
                 }
                 spinEdit_pt_vat.EditValue = vat;
@@ -385,7 +383,7 @@ namespace GARROLIO
                 // The item grid is reloaded from the database after saving, so new rows pick up
                 // their database ids and the next edit works on saved rows instead of duplicating
                 // them.
-                DataTable dt2 = db.getDataTable("select CAFE_X_PHIEUHANGITEM.id,CAFE_X_PHIEUHANGITEM.LocThem,idphieu,idsp,ERP_SANPHAM.tenhang,(case when exists(select top 1 id from CAFE_X_SANPHAM where idbangdulieu=idsp and locthem=CAFE_X_PHIEUHANGITEM.locthem) then 1 else 0 end) as congthuc,soluong,dongia,ptthuevat,thanhtien "
+                DataTable dt2 = db.getDataTable("select CAFE_X_PHIEUHANGITEM.id,CAFE_X_PHIEUHANGITEM.LocThem,idphieu,idsp,ERP_SANPHAM.tenhang,(case when exists(select top 1 id from CAFE_X_SANPHAM where idbangdulieu=idsp and locthem=CAFE_X_PHIEUHANGITEM.locthem) then 1 else 0 end) as congthuc,soluong,dongia,ptthuevat,thanhtien,ptgg,tiengiamgia,tienthuevat,ordinal,thay_doi_gia "
                                                 + "from CAFE_X_PHIEUHANGITEM left join ERP_SANPHAM on idsp=ERP_SANPHAM.id where CAFE_X_PHIEUHANGITEM.isdeleted=0 and idphieu = " + groupControl_Ban.Tag);
                 // The focused row handle is kept across the reload so the cursor stays on the same
                 // position; after a delete it may land on the next row or on none.

@@ -68,7 +68,6 @@ create table CAFE_X_PHIEUHANG (
     dathanhtoan integer not null default 0,
     isdeleted integer not null default 0
 );
--- A line saved from a grid that lacks isdeleted gets its default, not null.
 create table CAFE_X_PHIEUHANGITEM (
     id integer primary key autoincrement,
     LocThem integer,
@@ -83,6 +82,6 @@ create table CAFE_X_PHIEUHANGITEM (
     ptthuevat decimal,
     tienthuevat decimal,
     thay_doi_gia integer,
-    isdeleted integer not null on conflict replace default 0
+    isdeleted integer not null default 0
 );
 insert into SYS_USER (username, isadmin) values ('admin', 1);

@@ -12,7 +12,12 @@ namespace DevExpress.XtraEditors
     public enum SplitFixedPanel { None, Panel1, Panel2 }
     public enum ImageLocation { Default, MiddleCenter }
 
-    public class XtraForm : Form { }
+    // Keeps the designer's pixel sizes: the fonts here are not those the screens were laid out with.
+    public class XtraForm : Form
+    {
+        protected override void ScaleControl(System.Drawing.SizeF factor, BoundsSpecified specified) { }
+        protected override bool ScaleChildren { get { return false; } }
+    }
     public class XtraUserControl : UserControl { }
 
     public static class XtraMessageBox

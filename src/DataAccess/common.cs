@@ -75,9 +75,18 @@ namespace DataAccess
         public int UpdateDataset(ref DataTable dt, String selectSql)
         {
             using (SqliteConnection cn = Open())
-            using (SqliteDataAdapter da = new SqliteDataAdapter(ToSqlite(selectSql), cn))
+            using (SqliteDataAdapter da = new SqliteDataAdapter())
             using (SqliteCommandBuilder cb = new SqliteCommandBuilder(da))
             {
+                // Only the columns that the DataTable holds are written; the others keep their values.
+                DataTable schema;
+                using (SqliteCommand cmd = new SqliteCommand(ToSqlite(selectSql), cn))
+                using (SqliteDataReader reader = cmd.ExecuteReader(CommandBehavior.SchemaOnly | CommandBehavior.KeyInfo))
+                    schema = reader.GetSchemaTable();
+                String columns = "";
+                foreach (DataRow column in schema.Rows)
+                    if (dt.Columns.Contains(column["ColumnName"] + "")) columns += (columns == "" ? "" : ", ") + column["ColumnName"];
+                da.SelectCommand = new SqliteCommand("select " + columns + " from " + schema.Rows[0]["BaseTableName"], cn);
                 // Rows are found by their key alone.
                 cb.ConflictOption = ConflictOption.OverwriteChanges;
                 return da.Update(dt);
