@@ -16,8 +16,7 @@ namespace GARROLIO.Tests
     /// <summary>A fresh database from schema.sql for each test, the errors logged meanwhile, and ways to drive forms.</summary>
     public abstract class TestBase : IDisposable
     {
-        protected static readonly MemoryAppender log = new MemoryAppender();
-        static TestBase() { log4net.Config.BasicConfigurator.Configure(log); }
+        protected readonly MemoryAppender log = new MemoryAppender();
 
         protected readonly common db = new common();
         private readonly String file = Path.Combine(Path.GetTempPath(), "garrolio-test-" + Guid.NewGuid().ToString("N") + ".db");
@@ -26,6 +25,9 @@ namespace GARROLIO.Tests
         {
             common.ConnectionString = "Data Source=" + file;
             db.executeNonQuery(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema.sql")), true);
+            // The start's own log4net configuration may have replaced this one.
+            log4net.LogManager.ResetConfiguration();
+            log4net.Config.BasicConfigurator.Configure(log);
             log.Clear();
             globalSetting.sdVAT = globalSetting.sdCK = true;
         }
@@ -127,7 +129,7 @@ namespace GARROLIO.Tests
         protected void AddProducts(frm_BAN_CAFE screen, String table, params int[] rows)
         {
             ClickItem(Get<GalleryControl>(screen, "galleryControl_Ban"), table);
-            Modal<frm_BAN_CAFE_themsp>(() => Call(screen, "frm_BANCAFE_KeyDown", screen, new KeyEventArgs(Keys.F11)), picker =>
+            Modal<frm_BAN_CAFE_themsp>(() => Key(screen, Keys.F11), picker =>
             {
                 DevExpress.XtraGrid.Views.Grid.GridView view = Get<DevExpress.XtraGrid.Views.Grid.GridView>(picker, "gridView_sp");
                 foreach (int row in rows)
@@ -136,6 +138,11 @@ namespace GARROLIO.Tests
                     Click(Get<Control>(picker, "btn_Chon"));
                 }
             });
+        }
+
+        protected static void Key(frm_BAN_CAFE screen, Keys keys)
+        {
+            Call(screen, "frm_BANCAFE_KeyDown", screen, new KeyEventArgs(keys));
         }
 
         protected static DataTable Lines(frm_BAN_CAFE screen)
