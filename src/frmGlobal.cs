@@ -67,7 +67,7 @@ namespace GARROLIO
         /// <summary>A bar at the foot of the form with the buttons from right to left.</summary>
         protected PanelControl taoNut(params SimpleButton[] buttons)
         {
-            PanelControl panel = new PanelControl { Dock = DockStyle.Bottom, Height = 44 };
+            PanelControl panel = new PanelControl { Width = ClientSize.Width, Height = 44, Dock = DockStyle.Bottom };
             for (int i = 0; i < buttons.Length; i++)
             {
                 buttons[i].Size = new Size(110, 30);

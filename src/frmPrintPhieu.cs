@@ -19,7 +19,7 @@ namespace GARROLIO
         // The printed lines, each a list of cells: text, then amounts set to the right.
         private List<String[]> noiDung = new List<String[]>();
         private PrintDocument document = new PrintDocument();
-        private PrintPreviewControl preview = new PrintPreviewControl { Dock = DockStyle.Fill, Zoom = 1 };
+        private PrintPreviewControl preview = new PrintPreviewControl { Dock = DockStyle.Fill };
         private SimpleButton btn_In = new SimpleButton { Text = "In" };
         private SimpleButton btn_Dong = new SimpleButton { Text = "Đóng" };
 

@@ -16,7 +16,7 @@ namespace DevExpress.XtraBars
     public abstract class BaseGallery
     {
         internal Action Changed = delegate { };
-        protected BaseGallery() { Groups = new GalleryItemGroupCollection(this); ShowItemText = true; }
+        protected BaseGallery() { Groups = new GalleryItemGroupCollection(this); ShowItemText = true; Orientation = Orientation.Vertical; }
         public GalleryItemGroupCollection Groups { get; private set; }
         public bool AllowFilter { get; set; }
         public int DistanceBetweenItems { get; set; }
