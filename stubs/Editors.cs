@@ -132,6 +132,7 @@ namespace DevExpress.XtraEditors
                 quiet = false;
                 isNull = toNull;
                 if (isNull) Text = "";
+                else UpdateEditText();
                 if (EditValueChanged != null) EditValueChanged(this, EventArgs.Empty);
             }
         }
