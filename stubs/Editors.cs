@@ -184,14 +184,15 @@ namespace DevExpress.XtraEditors
     // A date or time box whose EditValue may also be empty (null).
     public abstract class DateTimeEditBase : DateTimePicker
     {
-        private bool isNull = true;
+        private bool isNull = true, quiet;
         private readonly DateTimePickerFormat format;
         protected DateTimeEditBase(DateTimePickerFormat format)
         {
             this.format = format;
             CustomFormat = " ";
             Format = DateTimePickerFormat.Custom;
-            ValueChanged += delegate { if (isNull && Format != DateTimePickerFormat.Custom) isNull = false; };
+            // A date the user picks fills an empty box.
+            ValueChanged += delegate { if (quiet) return; isNull = false; Format = format; };
         }
         public object EditValue
         {
@@ -199,7 +200,9 @@ namespace DevExpress.XtraEditors
             set
             {
                 isNull = value == null || value is DBNull || value.ToString() == "";
+                quiet = true;
                 if (!isNull) Value = Convert.ToDateTime(value);
+                quiet = false;
                 Format = isNull ? DateTimePickerFormat.Custom : format;
             }
         }
