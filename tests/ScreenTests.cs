@@ -62,9 +62,7 @@ namespace GARROLIO.Tests
         [Fact]
         public void PlusAndMinusChangeTheQuantityAndZeroRemovesTheLine()
         {
-            Assert.True(globalUser.load("admin"));
-            frm_BAN_CAFE screen = OpenScreen();
-            Fill(screen);
+            frm_BAN_CAFE screen = AdminScreen();
             AddProducts(screen, "Bàn 1", 1);
             RepositoryItemButtonEdit buttons = Get<RepositoryItemButtonEdit>(screen, "repositoryItemButtonEdit_TG");
             Action<int> press = i => Call(screen, "repositoryItemButtonEdit_TG_ButtonClick", buttons, new ButtonPressedEventArgs(buttons.Buttons[i]));
@@ -80,9 +78,7 @@ namespace GARROLIO.Tests
         [Fact]
         public void DiscountAndVatAreWorkedOutAndSaved()
         {
-            Assert.True(globalUser.load("admin"));
-            frm_BAN_CAFE screen = OpenScreen();
-            Fill(screen);
+            frm_BAN_CAFE screen = AdminScreen();
             AddProducts(screen, "Bàn 1", 0);
             Get<SpinEdit>(screen, "spinEdit_pt_gg").EditValue = 10m;
             Get<SpinEdit>(screen, "spinEdit_pt_vat").EditValue = 8m;
@@ -98,9 +94,7 @@ namespace GARROLIO.Tests
         [Fact]
         public void CtrlSSavesCustomerAndLeaveTime()
         {
-            Assert.True(globalUser.load("admin"));
-            frm_BAN_CAFE screen = OpenScreen();
-            Fill(screen);
+            frm_BAN_CAFE screen = AdminScreen();
             AddProducts(screen, "Bàn 1", 0);
             Get<LookUpEdit>(screen, "lookUpEdit_khachhang").EditValue = 7L;
             Get<DateEdit>(screen, "dateEdit_ra").EditValue = new DateTime(2026, 12, 15);

@@ -15,9 +15,7 @@ namespace GARROLIO.Tests
 
         public TableTests()
         {
-            Assert.True(globalUser.load("admin"));
-            screen = OpenScreen();
-            Fill(screen);
+            screen = AdminScreen();
         }
 
         // Runs the shortcut's form on the table named, after act on the form.

@@ -102,6 +102,15 @@ namespace GARROLIO.Tests
             return screen;
         }
 
+        /// <summary>The screen opened for the admin, with the data of Fill.</summary>
+        protected frm_BAN_CAFE AdminScreen()
+        {
+            Assert.True(globalUser.load("admin"));
+            frm_BAN_CAFE screen = OpenScreen();
+            Fill(screen);
+            return screen;
+        }
+
         /// <summary>Areas, tables and products in the database, and what the hidden statements would have
         /// put on the screen: the tables' gallery items, the product list and the warehouse.</summary>
         protected void Fill(frm_BAN_CAFE screen)
