@@ -516,6 +516,7 @@ namespace GARROLIO
                 // picker stays open.
                 frm.DataChange += new EventHandler(child_DataChange);
                 frm.ShowDialog();
+                frm.Dispose();
             }
             catch (Exception ex)
             {
