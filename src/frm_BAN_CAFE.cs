@@ -142,7 +142,6 @@ namespace GARROLIO
                     String tmpnhomPK = dt.Rows[leng]["tenkhuvuc"] + "";
                     while (leng < dt.Rows.Count && tmpnhomPK == dt.Rows[leng]["tenkhuvuc"] + "")
                     {
-                        tmpnhomPK = dt.Rows[leng]["tenkhuvuc"] + "";
                         GalleryItem item = new GalleryItem();
                         item.Image = dt.Rows[leng]["active"] + "" != StringTable.StringLookup.GetString(183700) ? global::GARROLIO.Properties.Resources.table_disable : global::GARROLIO.Properties.Resources.table_enable;
                         item.Caption = dt.Rows[leng]["tenban"] + "";
