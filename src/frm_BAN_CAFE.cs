@@ -397,7 +397,7 @@ namespace GARROLIO
                 logger.Error(ex.Message);
             }
         }
-        #region Entities
+        #region Ticket actions
         private void Print()
         {
             if (!_is_print) return;
